@@ -17,7 +17,6 @@ namespace UnityEngine
 
         public static void DontDestroyOnLoad(GameObject target) => Console.WriteLine("DontDestroyOnLoad");
 
-        // The engine sends Awake, Start and FixedUpdate by name, private or public.
         public void SendMessage(string methodName) =>
             GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
     }

@@ -4,7 +4,7 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-// One class, as the engine's stand-in keeps static state (prefs, touches, the console).
+// One class: the stand-ins' state is static.
 public class JobTests
 {
     static string[] Lines(Action action)
@@ -15,7 +15,6 @@ public class JobTests
         return output.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
     }
 
-    // As a scene and the saved prefs would hold it, before the engine sends Awake and Start.
     static AdManger AdMangerIn(string ads)
     {
         PlayerPrefs.SetString("ads", ads);
