@@ -19,6 +19,6 @@ ads.reloadFullAd();
 ads.More();
 ads.RateUs();
 new Backsript().goback();
-Input.touches = new[] { new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(float.Parse(args.Length > 1 ? args[1] : "5"), float.Parse(args.Length > 2 ? args[2] : "5")) } };
+Input.touches = new[] { new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(5, 5) } };
 new Draging_Script { vertical = true, horizontal = true }.SendMessage("FixedUpdate");
 ads.Exit();

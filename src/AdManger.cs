@@ -27,6 +27,7 @@ public class AdManger : MonoBehaviour
     
     private string hiv_interstitial;
     private string hivbanner;
+    private string fullAdId;
 
     void Start()
     {
@@ -53,15 +54,15 @@ public class AdManger : MonoBehaviour
         // the same source.
         if (PlayerPrefs.GetString("ads") == "able")
         {
-            fullad = new InterstitialAd(Android_FullAD);
+            fullad = new InterstitialAd(fullAdId = Android_FullAD);
         }
         else if (PlayerPrefs.GetString("ads") == "unable")
         {
-            fullad = new InterstitialAd(hiv_interstitial);
+            fullad = new InterstitialAd(fullAdId = hiv_interstitial);
         }
         else
         {
-            fullad = new InterstitialAd("ca-app-pub-3940256099942544/1033173712");
+            fullad = new InterstitialAd(fullAdId = "ca-app-pub-3940256099942544/1033173712");
         }
         
         // Each ad gets its own request, and loading starts here. Show only works once Start has
@@ -111,6 +112,7 @@ public class AdManger : MonoBehaviour
     public void reloadFullAd()
     {
         fullad.Destroy();
+        fullad = new InterstitialAd(fullAdId);
         AdRequest requesttwo = new AdRequest.Builder().Build();
         fullad.LoadAd(requesttwo);
     }

@@ -44,7 +44,7 @@ public class JobTests
         var manager = AdMangerIn("able");
         manager.SendMessage("Start");
         Assert.Equal(new[] { "BannerView android-banner Show", "InterstitialAd android-full Show",
-            "InterstitialAd android-full Destroy", "InterstitialAd android-full LoadAd",
+            "InterstitialAd android-full Destroy", "InterstitialAd android-full", "InterstitialAd android-full LoadAd",
             "Quit", "BannerView android-banner Destroy", "InterstitialAd android-full Destroy" },
             Lines(() => { manager.showBanner(); manager.showfullAd(); manager.reloadFullAd(); manager.Exit(); }));
     }
