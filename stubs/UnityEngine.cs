@@ -79,5 +79,3 @@ namespace UnityEngine.SceneManagement
         public static void LoadScene(string sceneName) => Console.WriteLine("LoadScene " + sceneName);
     }
 }
-
-namespace UnityEngine.UI { }
