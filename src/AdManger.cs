@@ -66,10 +66,8 @@ public class AdManger : MonoBehaviour
         
         // Each ad gets its own request, and loading starts here. Show only works once Start has
         // created the ads.
-        AdRequest request = new AdRequest.Builder().Build();
-        banner.LoadAd(request);
-        AdRequest requesttwo = new AdRequest.Builder().Build();
-        fullad.LoadAd(requesttwo);
+        banner.LoadAd(new AdRequest.Builder().Build());
+        fullad.LoadAd(new AdRequest.Builder().Build());
     }
     public void Exit()
     {
@@ -112,7 +110,6 @@ public class AdManger : MonoBehaviour
     {
         fullad.Destroy();
         fullad = new InterstitialAd(fullAdId);
-        AdRequest requesttwo = new AdRequest.Builder().Build();
-        fullad.LoadAd(requesttwo);
+        fullad.LoadAd(new AdRequest.Builder().Build());
     }
 }
