@@ -25,7 +25,7 @@ public class Draging_Script : MonoBehaviour
         {   // handel 1 touch
             Touch t = Input.GetTouch(0);
 
-            if (Input.GetTouch(0).phase == TouchPhase.Moved)
+            if (t.phase == TouchPhase.Moved)
             {
                 //vertical
                 if (vertical)
@@ -35,9 +35,8 @@ public class Draging_Script : MonoBehaviour
                 }
                 if (horizontal)
                 {
-                    // The two negations cancel, so a rightward drag turns positively about world
-                    // Y.
-                    transform.Rotate(0, -t.deltaPosition.x * -10 * Time.deltaTime, 0, Space.World);
+                    // A rightward drag turns positively about world Y.
+                    transform.Rotate(0, t.deltaPosition.x * 10 * Time.deltaTime, 0, Space.World);
                 }
             }
             
